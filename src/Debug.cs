@@ -31,9 +31,9 @@ public class Debug
         if (isDebug)
         {
             UnityEngine.Debug.LogWarning(message);
-
-            DebugFile(message);
         }
+
+        DebugFile(message);
     }
 
     public static void LogError(object message)
@@ -89,8 +89,7 @@ public class Debug
     {
         if (isDebugFile)
         {
-            // A null message throws here, but only when file output is on.
-            File.AppendAllText(filePath, message.ToString() + "\n");
+            File.AppendAllText(filePath, message + "\n");
         }
     }
 }
