@@ -1,0 +1,9 @@
+using UnityEngine;
+
+Debug.isDebugFile = true;
+foreach (string arg in args)
+{
+    Debug.Log((object)arg);
+}
+// As the engine's log callback would:
+Debug.OnError("Example done", "at Program", LogType.Error);
