@@ -56,8 +56,8 @@ public class Debug
     }
     public static void Log(string message, params object[] args)
     {
-        // A bad placeholder or too few args throws FormatException before anything is logged.
-        message = string.Format(message, args);
+        // With args, a bad placeholder or too few args throws FormatException before anything is logged.
+        message = args.Length > 0 ? string.Format(message, args) : message;
         if (isDebug)
         {
             UnityEngine.Debug.Log(message);
@@ -67,7 +67,7 @@ public class Debug
 
     public static void LogWarning(string message, params object[] args)
     {
-        message = string.Format(message, args);
+        message = args.Length > 0 ? string.Format(message, args) : message;
         if (isDebug)
         {
             UnityEngine.Debug.LogWarning(message);
@@ -77,7 +77,7 @@ public class Debug
 
     public static void LogError(string message, params object[] args)
     {
-        message = string.Format(message, args);
+        message = args.Length > 0 ? string.Format(message, args) : message;
         if (isDebug)
         {
             UnityEngine.Debug.LogError(message);

@@ -34,6 +34,8 @@ public class DebugTests
         Assert.Equal("", FileText);
         Debug.LogWarning("{0} at {1}", "low fuel", 3);
         Assert.Equal("low fuel at 3\n", FileText);
+        Debug.Log("{\"hp\":3}");
+        Assert.EndsWith("{\"hp\":3}\n", FileText);
     }
 
     [Fact]
